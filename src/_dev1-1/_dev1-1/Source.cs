@@ -7,8 +7,8 @@ namespace Programlamaya_Giriş_Ödev
         static void Main(string[] args)
         {
             String[] adisoadi=new string[100];
-            int[] vizel=new int[100];
-            int[] finall=new int[100];
+            int[] vize=new int[100];
+            int[] final=new int[100];
             Byte i=0;
             while (true)
             {
@@ -30,9 +30,9 @@ namespace Programlamaya_Giriş_Ödev
                         Console.Write("Adı ve Soyadı=");
                         adisoadi[i]=Console.ReadLine();
                         Console.Write("Vize=");
-                        vizel[i]=int.Parse(Console.ReadLine());
+                        vize[i]=int.Parse(Console.ReadLine());
                         Console.Write("Final=");
-                        finall[i]=int.Parse(Console.ReadLine());
+                        final[i]=int.Parse(Console.ReadLine());
                         Console.Write("Başka Kayıt Yapacak mınız? (E/H,e/h):");
                         i++;
                         char sec=char.Parse(Console.ReadLine());
@@ -55,8 +55,8 @@ namespace Programlamaya_Giriş_Ödev
                             {
                                 control=true;
                                 Console.WriteLine("Adı ve Soyadı={0}",adisoadi[x]);
-                                Console.WriteLine("Vize={0}",vizel[x]);
-                                Console.WriteLine("Final={0}",finall[x]);
+                                Console.WriteLine("Vize={0}",vize[x]);
+                                Console.WriteLine("Final={0}",final[x]);
                                 Console.Write("Bu kaydımı düzelteceksiniz? (E/H,e/h):");
                                 char duzelt=char.Parse(Console.ReadLine());
                                 if(duzelt=='e'||duzelt=='E')
@@ -64,9 +64,9 @@ namespace Programlamaya_Giriş_Ödev
                                     Console.Write("Adı ve Soyadı=");
                                     adisoadi[x]=Console.ReadLine();
                                     Console.Write("Vize=");
-                                    vizel[x]=int.Parse(Console.ReadLine());
+                                    vize[x]=int.Parse(Console.ReadLine());
                                     Console.Write("Final=");
-                                    finall[x]=int.Parse(Console.ReadLine());
+                                    final[x]=int.Parse(Console.ReadLine());
                                     Console.Write("Kaydınız düzeltildi");
                                 }
                             }
@@ -96,8 +96,8 @@ namespace Programlamaya_Giriş_Ödev
                             {
                                 control = true;
                                 Console.WriteLine("Adı ve Soyadı={0}", adisoadi[x]);
-                                Console.WriteLine("Vize={0}", vizel[x]);
-                                Console.WriteLine("Final={0}", finall[x]);
+                                Console.WriteLine("Vize={0}", vize[x]);
+                                Console.WriteLine("Final={0}", final[x]);
                                 Console.Write("Bu kaydımı sileceksiniz? (E/H,e/h):");
                                 char sil = char.Parse(Console.ReadLine());
                                 if (sil == 'e' || sil == 'E')
@@ -131,8 +131,8 @@ namespace Programlamaya_Giriş_Ödev
                             {
                                 control = true;
                                 Console.WriteLine("Adı ve Soyadı={0}", adisoadi[x]);
-                                Console.WriteLine("Vize={0}", vizel[x]);
-                                Console.WriteLine("Final={0}", finall[x]);
+                                Console.WriteLine("Vize={0}", vize[x]);
+                                Console.WriteLine("Final={0}", final[x]);
                             }
                         }
                         if (control == false)
@@ -159,9 +159,9 @@ namespace Programlamaya_Giriş_Ödev
                             Console.SetCursorPosition(1, a+10);
                             Console.WriteLine(adisoadi[x]);
                             Console.SetCursorPosition(25, a+10);
-                            Console.WriteLine(vizel[x]);
+                            Console.WriteLine(vize[x]);
                             Console.SetCursorPosition(45, a+10);
-                            Console.WriteLine(finall[x]);
+                            Console.WriteLine(final[x]);
                             a++;
                         }
                     }
